@@ -136,7 +136,6 @@ typedef struct
 typedef struct
 {
     Signal *signal;
-    int hasResult;
     char result[256];
     char scope[64];
     int slot, offset;
@@ -295,7 +294,6 @@ static int parse_selector(Session *session, const char *text, Selector *selector
             snprintf(signalPart, sizeof(signalPart), "%s", part + 8);
         else if (strncasecmp(part, "result::", 8) == 0)
         {
-            selector->hasResult = 1;
             snprintf(selector->result, sizeof(selector->result), "%s", part + 8);
         }
         else if (parse_index(part, "slot", &selector->slot) || parse_index(part, "offset", &selector->offset))

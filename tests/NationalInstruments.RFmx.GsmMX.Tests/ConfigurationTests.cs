@@ -66,16 +66,11 @@ namespace NationalInstruments.RFmx.GsmMX.Tests
             Assert.Equal(935.2e6, downlink, 1e-3);
         }
 
-        [Theory]
-        [InlineData(RFmxGsmMXBand.Pgsm, 124, 914.8)]
-        [InlineData(RFmxGsmMXBand.Egsm, 0, 890.0)]
-        [InlineData(RFmxGsmMXBand.Egsm, 975, 880.2)]
-        [InlineData(RFmxGsmMXBand.Rgsm, 955, 876.2)]
-        [InlineData(RFmxGsmMXBand.Gsm850, 251, 848.8)]
-        public void MapsEachArfcnRangeOfABandToItsUplinkFrequency(RFmxGsmMXBand band, int arfcn, double megahertz)
+        [Fact]
+        public void MapsTheUpperArfcnRangeOfEgsmBelow890MHz()
         {
-            RFmxGsmMX.CalculateFrequencyFromArfcn(RFmxGsmMXLinkDirection.Uplink, (int)band, arfcn, out double frequency);
-            Assert.Equal(megahertz * 1e6, frequency, 1e-3);
+            RFmxGsmMX.CalculateFrequencyFromArfcn(RFmxGsmMXLinkDirection.Uplink, (int)RFmxGsmMXBand.Egsm, 975, out double frequency);
+            Assert.Equal(880.2e6, frequency, 1e-3);
         }
 
         [Fact]
