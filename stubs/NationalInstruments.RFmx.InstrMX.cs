@@ -88,6 +88,7 @@ namespace NationalInstruments.RFmx.InstrMX.Internal
     /// <summary>The session calls that the personalities make on their instrument session.</summary>
     public sealed class RFmxInstrMXImpl
     {
+        // ERR_INVALID_SESSION of the native stand-in, stubs/niRFmxGSM.c.
         private const int InvalidSessionErrorCode = -380001;
         private readonly RFmxInstrMX _session;
 
