@@ -107,7 +107,7 @@ namespace NationalInstruments.RFmx.GsmMX.Internal {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to This RFmxLTE session object has been disposed..
+        ///   Looks up a localized string similar to This RFmx GSM signal configuration object has been disposed..
         /// </summary>
         internal static string xObjectDisposed {
             get {
