@@ -140,7 +140,7 @@ namespace NationalInstruments.RFmx.GsmMX
 
 				string updatedSelectorString = NationalInstruments.RFmx.GsmMX.Internal.RFmxGsmMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-				rfmxStatus = Session.Properties.SetInt(RFmxGsmMXPropertyId.ModAccAveragingCount, updatedSelectorString, (int)value);
+				rfmxStatus = Session.Properties.SetInt(RFmxGsmMXPropertyId.ModAccAveragingCount, updatedSelectorString, value);
 			}
 			finally
 			{
@@ -245,7 +245,7 @@ namespace NationalInstruments.RFmx.GsmMX
 
 				string updatedSelectorString = NationalInstruments.RFmx.GsmMX.Internal.RFmxGsmMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-				rfmxStatus = Session.Properties.SetInt(RFmxGsmMXPropertyId.ModAccNumberOfAnalysisThreads, updatedSelectorString, (int)value);
+				rfmxStatus = Session.Properties.SetInt(RFmxGsmMXPropertyId.ModAccNumberOfAnalysisThreads, updatedSelectorString, value);
 			}
 			finally
 			{

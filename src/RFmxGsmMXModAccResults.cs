@@ -606,9 +606,9 @@ namespace NationalInstruments.RFmx.GsmMX
 
                 string resultSelectorString = Internal.RFmxGsmMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-                int result;
-                result = Session.Properties.GetInt(RFmxGsmMXPropertyId.ModAccResultsDetectedTsc, resultSelectorString, out var value_native);
-                value = (RFmxGsmMXModAccDetectedTsc)value_native;
+                int valueRaw;
+                int result = Session.Properties.GetInt(RFmxGsmMXPropertyId.ModAccResultsDetectedTsc, resultSelectorString, out valueRaw);
+                value = (RFmxGsmMXModAccDetectedTsc)valueRaw;
                 return result;
             }
             finally
