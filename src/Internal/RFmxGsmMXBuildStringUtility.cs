@@ -66,28 +66,28 @@ namespace NationalInstruments.RFmx.GsmMX.Internal
 
         private static string AppendNumber(string prefix, int number, string selector)
         {
-            StringBuilder numberString = new StringBuilder();
-            string number_String;
+            StringBuilder selectorWithNumber = new StringBuilder();
+            string numberText;
 
             if (number == -1)
             {
-                number_String = AllNumberString;
+                numberText = AllNumberString;
             }
             else
             {
-                number_String = number.ToString(CultureInfo.InvariantCulture);
+                numberText = number.ToString(CultureInfo.InvariantCulture);
             }
 
             if (string.IsNullOrEmpty(selector))
             {
-                numberString.AppendFormat("{0}{1}", prefix, number_String);
+                selectorWithNumber.AppendFormat("{0}{1}", prefix, numberText);
             }
             else
             {
-                numberString.AppendFormat("{0}/{1}{2}", selector, prefix, number_String);
+                selectorWithNumber.AppendFormat("{0}/{1}{2}", selector, prefix, numberText);
             }
 
-            return numberString.ToString();
+            return selectorWithNumber.ToString();
         }
 
         internal static string BuildSlotString(string selectorString, int slotNumber)

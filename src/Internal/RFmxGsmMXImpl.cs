@@ -259,9 +259,9 @@ namespace NationalInstruments.RFmx.GsmMX.Internal
 
         internal int ModAccFetchDetectedTsc(string selectorString, double timeout, out RFmxGsmMXModAccDetectedTsc detectedTsc)
         {
-            Int32 tscD;
-            int retVal = TestForError(RFmxGsmMXNativeMethods.ModAccFetchDetectedTsc(InstrHandle, selectorString, timeout, out tscD));
-            detectedTsc = (RFmxGsmMXModAccDetectedTsc)tscD;
+            Int32 detectedTscValue;
+            int retVal = TestForError(RFmxGsmMXNativeMethods.ModAccFetchDetectedTsc(InstrHandle, selectorString, timeout, out detectedTscValue));
+            detectedTsc = (RFmxGsmMXModAccDetectedTsc)detectedTscValue;
             return retVal;
         }
 
@@ -846,11 +846,11 @@ namespace NationalInstruments.RFmx.GsmMX.Internal
         internal Int32 GetAllNamedResultNames(string selectorString, out string[] resultNames, out bool defaultResultExists)
         {
             Int32 retVal;
-            string rslt;
-            int bolvalue;
-            retVal = RFmxGsmMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out rslt, out bolvalue); TestForError(retVal);
-            resultNames = SplitStringByComma(rslt);
-            defaultResultExists = Convert.ToBoolean(bolvalue);
+            string commaSeparatedResultNames;
+            int defaultResultExistsValue;
+            retVal = RFmxGsmMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out commaSeparatedResultNames, out defaultResultExistsValue); TestForError(retVal);
+            resultNames = SplitStringByComma(commaSeparatedResultNames);
+            defaultResultExists = Convert.ToBoolean(defaultResultExistsValue);
             return retVal;
         }
 

@@ -714,16 +714,16 @@ namespace NationalInstruments.RFmx.GsmMX.Internal
         {
             if (IsSixtyFourBitProcess)
             {
-                int done1;
-                var returnValue = CheckMeasurementStatus64(instrumentHandle, selectorString, out done1);
-                done = Convert.ToBoolean(done1);
+                int doneValue;
+                var returnValue = CheckMeasurementStatus64(instrumentHandle, selectorString, out doneValue);
+                done = Convert.ToBoolean(doneValue);
                 return returnValue;
             }
             else
             {
-                int done1;
-                var returnValue = CheckMeasurementStatus32(instrumentHandle, selectorString, out done1);
-                done = Convert.ToBoolean(done1);
+                int doneValue;
+                var returnValue = CheckMeasurementStatus32(instrumentHandle, selectorString, out doneValue);
+                done = Convert.ToBoolean(doneValue);
                 return returnValue;
             }
         }
@@ -1497,16 +1497,16 @@ namespace NationalInstruments.RFmx.GsmMX.Internal
         {
             if (IsSixtyFourBitProcess)
             {
-                int averagingDone1;
-                var returnValue = AnalyzeIQ64(instrumentHandle, selectorString, resultName, x0, dx, y, numberOfSamples, Convert.ToInt32(reset), out averagingDone1);
-                averagingDone = Convert.ToBoolean(averagingDone1);
+                int averagingDoneValue;
+                var returnValue = AnalyzeIQ64(instrumentHandle, selectorString, resultName, x0, dx, y, numberOfSamples, Convert.ToInt32(reset), out averagingDoneValue);
+                averagingDone = Convert.ToBoolean(averagingDoneValue);
                 return returnValue;
             }
             else
             {
-                int averagingDone1;
-                var returnValue = AnalyzeIQ32(instrumentHandle, selectorString, resultName, x0, dx, y, numberOfSamples, Convert.ToInt32(reset), out averagingDone1);
-                averagingDone = Convert.ToBoolean(averagingDone1);
+                int averagingDoneValue;
+                var returnValue = AnalyzeIQ32(instrumentHandle, selectorString, resultName, x0, dx, y, numberOfSamples, Convert.ToInt32(reset), out averagingDoneValue);
+                averagingDone = Convert.ToBoolean(averagingDoneValue);
                 return returnValue;
             }
         }
